@@ -44,13 +44,13 @@ public class ListViewTests
             new hlcjcd1超级菜单_行类 { lei = "文件夹一", isfolder = 1, url = new string('u', 300) },
             new hlcjcd1超级菜单_行类 { lei = "文件夹二", isfolder = 10, url = "b" },
             new hlcjcd1超级菜单_行类 { lei = "文件夹三", isfolder = 9, url = "c" },
-            new hlcjcd1超级菜单_行类 { lei = "plain entry", isfolder = 0, url = "d" },
+            new hlcjcd1超级菜单_行类 { lei = "a plain entry with a longer name", isfolder = 0, url = "d" },
         };
         using (var 窗体 = 新窗体(out var 列表))
         {
             列表.bdsj1绑定数据_调整宽高_禁止高度超屏_禁止产生水平滚动条(窗体, 行, default, r => r.url);
 
-            Assert.Equal(new[] { "文件夹一", "文件夹二", "文件夹三", "plain entry" }, 列表.Items.Cast<ListViewItem>().Select(x => x.Text));
+            Assert.Equal(new[] { "文件夹一", "文件夹二", "文件夹三", "a plain entry with a longer name" }, 列表.Items.Cast<ListViewItem>().Select(x => x.Text));
             Assert.Equal(new[] { 0, 0, 0, 1 }, 列表.Items.Cast<ListViewItem>().Select(x => x.ImageIndex));
             Assert.Equal(new[] { "▸", "▸", "▸" }, 列表.Items.Cast<ListViewItem>().Take(3).Select(x => x.SubItems[1].Text));
             Assert.Single(列表.Items[3].SubItems);

@@ -13,9 +13,9 @@ public class ListViewTests
 {
     static Rectangle 工作区 => Screen.PrimaryScreen.WorkingArea;
 
-    static Form 新窗体(out ListView 列表, int 顶边 = 50)
+    static Form 新窗体(out ListView 列表)
     {
-        var 窗体 = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = new Point(0, 顶边), Size = new Size(60, 40) };
+        var 窗体 = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = new Point(0, 50), Size = new Size(60, 40) };
         列表 = new ListView { View = View.Details, Visible = false, Top = 7, ShowItemToolTips = true };
         列表.Columns.Add("文本", 50);
         列表.Columns.Add("", 20);

@@ -51,6 +51,10 @@ public class SortTests
 
         Assert.Equal(1, 表格.bj比较(3, " b", "a "));
         Assert.Equal(-1, 表格.bj比较(3, "", "a"));
+
+        // 计数用的zz1正则：统计的是原样文本
+        Assert.Equal(1, "1.5 MB, 1x5 MB".qwbcxcs取文本出现次数("1.5"));
+        Assert.Equal(1, "a(b".qwbcxcs取文本出现次数("("));
     }
 
     [Fact]

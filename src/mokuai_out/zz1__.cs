@@ -96,7 +96,7 @@ namespace mokuai_out
         }
         public static int qwbcxcs取文本出现次数(this string 源码, string 统计的文本)
         {
-            zz4正则 正则 = new zz4正则(源码, 统计的文本, RegexOptions.None);
+            zz4正则 正则 = new zz4正则(源码, Regex.Escape(统计的文本), RegexOptions.None);
             int 数量 = 正则.ppsl匹配数量;
             return 数量;
         }

@@ -168,7 +168,7 @@ namespace mokuai_out
 
             int 新窗口高度 = 所有项目高度 + 图标列表.Top + (包含状态栏 ? 22 : 0) + 额外加宽;
             int 工作区高度 = xt1系统.qgd取高度_工作区();
-            bool sfyxxgdt有竖向滚动条_是否 = false;
+            bool 有竖向滚动条_是否 = false;
 
             kj1控件.aqzx1安全执行_线程内_阻塞主窗体_禁止在load中使用(() =>
             {
@@ -178,7 +178,7 @@ namespace mokuai_out
                     {
                         主窗口.Height = 工作区高度;
                         主窗口.Top = 0;
-                        sfyxxgdt有竖向滚动条_是否 = true;
+                        有竖向滚动条_是否 = true;
                     }
                     else
                     {
@@ -189,7 +189,7 @@ namespace mokuai_out
                         {
                             主窗口.Top = 工作区高度 - 主窗口.Height;
                         }
-                        sfyxxgdt有竖向滚动条_是否 = false;
+                        有竖向滚动条_是否 = false;
                     }
                 }
                 else
@@ -198,12 +198,12 @@ namespace mokuai_out
                     if (鼠标位置_固定窗体顶边必须要设置.Y + 新窗口高度 > 工作区高度)
                     {
                         主窗口.Height = 工作区高度 - 鼠标位置_固定窗体顶边必须要设置.Y;
-                        sfyxxgdt有竖向滚动条_是否 = true;
+                        有竖向滚动条_是否 = true;
                     }
                     else
                     {
                         主窗口.Height = 新窗口高度;
-                        sfyxxgdt有竖向滚动条_是否 = false;
+                        有竖向滚动条_是否 = false;
                     }
                 }
 
@@ -227,7 +227,7 @@ namespace mokuai_out
                     图标列表.Columns[0].Width = 新宽度_窗口 - 其余列宽度;
                 }
 
-                if (sfyxxgdt有竖向滚动条_是否)
+                if (有竖向滚动条_是否)
                 {
                     主窗口.Width += 19;
                 }

@@ -10,15 +10,15 @@ namespace mokuai_out
         public static MatchCollection cj创建(string 源码, string 正则表达式公式)
         {
             Regex reg = new Regex(正则表达式公式);
-            MatchCollection cj收集集合 = reg.Matches(源码);
-            _收集到的集合 = cj收集集合;//缓冲数据
-            return cj收集集合;    
+            MatchCollection 收集集合 = reg.Matches(源码);
+            _收集到的集合 = 收集集合;//缓冲数据
+            return 收集集合;    
         }
         public static void cj创建(string 源码, string 正则表达式公式, out MatchCollection 收集到的集合)
         {
             Regex reg = new Regex(正则表达式公式);
-            MatchCollection cj收集集合 = reg.Matches(源码);
-            收集到的集合 = cj收集集合;
+            MatchCollection 收集集合 = reg.Matches(源码);
+            收集到的集合 = 收集集合;
         }
         public static int qppsl取匹配数量(MatchCollection 收集到的集合)
         {

@@ -10,15 +10,13 @@ namespace mokuai_out
         public static MatchCollection cj创建(string 源码, string 正则表达式公式)
         {
             Regex reg = new Regex(正则表达式公式);
-            MatchCollection 收集集合 = reg.Matches(源码);
-            _收集到的集合 = 收集集合;//缓冲数据
-            return 收集集合;    
+            _收集到的集合 = reg.Matches(源码);//缓冲数据
+            return _收集到的集合;
         }
         public static void cj创建(string 源码, string 正则表达式公式, out MatchCollection 收集到的集合)
         {
             Regex reg = new Regex(正则表达式公式);
-            MatchCollection 收集集合 = reg.Matches(源码);
-            收集到的集合 = 收集集合;
+            收集到的集合 = reg.Matches(源码);
         }
         public static int qppsl取匹配数量(MatchCollection 收集到的集合)
         {
@@ -97,8 +95,7 @@ namespace mokuai_out
         public static int qwbcxcs取文本出现次数(this string 源码, string 统计的文本)
         {
             zz4正则 正则 = new zz4正则(源码, Regex.Escape(统计的文本), RegexOptions.None);
-            int 数量 = 正则.ppsl匹配数量;
-            return 数量;
+            return 正则.ppsl匹配数量;
         }
         public static string qzppwb取子匹配文本_顺序非空(MatchCollection 收集到的集合, int 匹配索引, string 非空提取顺序)
         {
@@ -140,8 +137,7 @@ namespace mokuai_out
             }
             else
             {
-                bool 函数返回值 = Regex.IsMatch(待匹配文本, 正则表达式, RegexOptions.IgnoreCase);
-                return 函数返回值;
+                return Regex.IsMatch(待匹配文本, 正则表达式, RegexOptions.IgnoreCase);
             }
             
         }
@@ -168,8 +164,7 @@ namespace mokuai_out
         }
         public static string th1替换_从返回值中取(this string 待替换文本, string 正则表达式, string 用来替换的文本 = "")
         {
-            string 函数返回值 = Regex.Replace(待替换文本, 正则表达式, 用来替换的文本);
-            return 函数返回值;
+            return Regex.Replace(待替换文本, 正则表达式, 用来替换的文本);
         }
         public static string thyc1替换一次_从返回值中取(this string 待替换文本, string 正则表达式, string 用来替换的文本="")//替换待表达式，替换的文本
         {
@@ -178,8 +173,7 @@ namespace mokuai_out
                 return "";
             }
             Regex reg = new Regex(正则表达式);
-            string 函数返回值 = reg.Replace(待替换文本, 用来替换的文本, 1);
-            return 函数返回值;
+            return reg.Replace(待替换文本, 用来替换的文本, 1);
         }
         public static string dbdzz到本地正则(this string 网页正则)
         {
@@ -263,19 +257,16 @@ namespace mokuai_out
         public bool sfpp是否匹配_正则(string 待匹配文本, string 正则表达式)
         {
 
-            bool 函数返回值 = Regex.IsMatch(待匹配文本, 正则表达式);//匹配会返回true
-            return 函数返回值;
+            return Regex.IsMatch(待匹配文本, 正则表达式);//匹配会返回true
         }
         public string th替换(string 待替换文本, string 正则表达式, string 用来替换的文本)
         {
-            string 函数返回值 = Regex.Replace(待替换文本, 正则表达式, 用来替换的文本);
-            return 函数返回值;
+            return Regex.Replace(待替换文本, 正则表达式, 用来替换的文本);
         }
         public string thyc替换一次(string 待替换文本, string 正则表达式, string 用来替换的文本)//替换待表达式，替换的文本
         {
             Regex reg = new Regex(正则表达式);
-            string 函数返回值 = reg.Replace(待替换文本, 用来替换的文本, 1);
-            return 函数返回值;
+            return reg.Replace(待替换文本, 用来替换的文本, 1);
         }
 
     }
